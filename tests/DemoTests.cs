@@ -1,7 +1,7 @@
 using Microsoft.Extensions.VectorData;
 using Microsoft.SemanticKernel.Data;
 
-namespace Radzen.Mcp.Tests;
+namespace Radzen.Mcp;
 
 // A stand-in vector store: finds demos whose Embedding is the query.
 [TestClass]
